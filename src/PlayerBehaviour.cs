@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class PlayerBehaviour : MonoBehaviour {
+    public PlayerDataContainer playerDataContainer = new PlayerDataContainer();
+}

@@ -1,0 +1,3 @@
+public class PlayerDataContainer {
+    public int score;
+}
