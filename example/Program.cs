@@ -1,6 +1,6 @@
 using UnityEngine;
 
-// The engine's part for one scene: each hit is a frame, the collision and then Update.
+// The engine's part for one scene: each hit is a frame, collision then Update.
 var boom = new GameObject { name = "explosion" };
 var hurt = new AudioClip { name = "hurt" };
 Make<AudioSource>("speaker", null);

@@ -19,7 +19,7 @@ public class DamagerBehaviour : MonoBehaviour {
     private void playSound(AudioClip clip)
     {
         // Temporary source at this spot, so the sound outlives this object when it is destroyed.
-        AudioSource.PlayClipAtPoint(clip, transform.position);
+        if (Global.soundsOn) AudioSource.PlayClipAtPoint(clip, transform.position);
     }
 
     // Update is called once per frame
